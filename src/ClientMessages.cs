@@ -225,3 +225,382 @@ public abstract class ClientMessages<T> : SDDL.MSG<ClientMessages.Value, T> wher
         WearRes = new ClientMessages.Wrap<T, CSWearRes>(this, 110, ClientMessages.InputWrap.WearRes, ClientMessages.VerifyWrap.WearRes, ClientMessages.OutputWrap.WearRes);
     }
 }
+
+/// <summary>
+/// The non-generic half of the catalogue: the entry types that ClientMessages&lt;T&gt; builds, and
+/// the read, check and write routines of each message, one set per message.
+/// </summary>
+public static class ClientMessages {
+    /// <summary>Reads a payload into value; false when the bytes do not hold one.</summary>
+    public delegate bool Reader<V>(Format format, ref V value);
+
+    /// <summary>An entry of the catalogue, which a received message with its id is handed to.</summary>
+    public interface Value : Entry {
+    }
+
+    /// <summary>A message whose id is the whole message.</summary>
+    public class Wrap<T> : Value where T: Output {
+        private readonly ClientMessages<T> msg;
+        private readonly int id;
+        public event Action Received;
+
+        public Wrap(ClientMessages<T> msg, int id) {
+            this.msg = msg;
+            this.id = id;
+            msg.Entries.Add(id, this);
+        }
+
+        public void Send(T output) {
+            ClientMessages.Send(msg, output, format => format.WriteKey(id));
+        }
+
+        public bool Input(Format format) {
+            Received?.Invoke();
+            return true;
+        }
+    }
+
+    /// <summary>A message with a payload of type V.</summary>
+    public class Wrap<T, V> : Value where T: Output {
+        private readonly ClientMessages<T> msg;
+        private readonly int id;
+        private readonly Reader<V> read;
+        private readonly Func<V, bool> check;
+        private readonly Action<Format, int, V> write;
+        public event Action<V> Received;
+
+        public Wrap(ClientMessages<T> msg, int id, Reader<V> read, Func<V, bool> check, Action<Format, int, V> write) {
+            this.msg = msg;
+            this.id = id;
+            this.read = read;
+            this.check = check;
+            this.write = write;
+            msg.Entries.Add(id, this);
+        }
+
+        /// <summary>Sends id and payload; false, and nothing sent, when the check refuses value.</summary>
+        public bool Send(T output, V value) {
+            if (!check(value))
+                return false;
+            ClientMessages.Send(msg, output, format => write(format, id, value));
+            return true;
+        }
+
+        public bool Input(Format format) {
+            V value = default(V);
+            if (!read(format, ref value) || !check(value))
+                return false;
+            Received?.Invoke(value);
+            return true;
+        }
+    }
+
+    private static void Send<T>(ClientMessages<T> msg, T output, Action<Format> write) where T: Output {
+        var format = msg.Acquire();
+        format.Clear();
+        write(format);
+        output.Send(format.ToArray());
+        msg.Release(format);
+    }
+
+    public static class InputWrap {
+        public static readonly Reader<CSActivity> Acivity = Read;
+        public static readonly Reader<CSActionBattle> ActionBattle = Read;
+        public static readonly Reader<AlchemyData> Alchemy = Read;
+        public static readonly Reader<int> AlchemyFastReq = Read;
+        public static readonly Reader<CSBooty> AlchemyGetRes = Read;
+        public static readonly Reader<CSAlchemyReq> AlchemyReq = Read;
+        public static readonly Reader<CSAttrs> Attrs = Read;
+        public static readonly Reader<int> BanquetReq = Read;
+        public static readonly Reader<CSBooty> BanquetRes = Read;
+        public static readonly Reader<CSBuy> Buy = Read;
+        public static readonly Reader<string> CDKeyReq = Read;
+        public static readonly Reader<CSCDKeyRes> CDKeyRes = Read;
+        public static readonly Reader<CSChargeReq> ChargeReq = Read;
+        public static readonly Reader<CSChargeRes> ChargeRes = Read;
+        public static readonly Reader<CSChargeVerify> ChargeVerify = Read;
+        public static readonly Reader<CSChatReq> ChatReq = Read;
+        public static readonly Reader<CSChatRes> ChatRes = Read;
+        public static readonly Reader<CombatEndless> CombatEndless = Read;
+        public static readonly Reader<CombatExp> CombatExp = Read;
+        public static readonly Reader<int> CombatExpReq = Read;
+        public static readonly Reader<CSCombatExpRes> CombatExpRes = Read;
+        public static readonly Reader<Long> DeleteReq = Read;
+        public static readonly Reader<CSDeleteRes> DeleteRes = Read;
+        public static readonly Reader<Long> EnterReq = Read;
+        public static readonly Reader<CSEnterRes> EnterRes = Read;
+        public static readonly Reader<string> Error = Read;
+        public static readonly Reader<Genius> Genius = Read;
+        public static readonly Reader<CSTime> HeartBeat = Read;
+        public static readonly Reader<bool> IntensifyResult = Read;
+        public static readonly Reader<CSLearn> Learn = Read;
+        public static readonly Reader<CSLevelUpBattle> LevelUpBattle = Read;
+        public static readonly Reader<bool> LevelUpBattleEnd = Read;
+        public static readonly Reader<CSLevelUpReq> LevelUpReq = Read;
+        public static readonly Reader<bool> LevelUpRes = Read;
+        public static readonly Reader<CSLoginReq> LoginReq = Read;
+        public static readonly Reader<CSLoginRes> LoginRes = Read;
+        public static readonly Reader<CSBooty> MapBooty = Read;
+        public static readonly Reader<int> MapExp = Read;
+        public static readonly Reader<CSOffline> MapOffline = Read;
+        public static readonly Reader<int> MapReq = Read;
+        public static readonly Reader<CSMap> MapRes = Read;
+        public static readonly Reader<CSTask> MapTask = Read;
+        public static readonly Reader<CSTaskBattle> MapTaskBattle = Read;
+        public static readonly Reader<bool> MapTaskBattleEnd = Read;
+        public static readonly Reader<CSTaskReq> MapTaskCondition = Read;
+        public static readonly Reader<CSTaskReq> MapTaskReq = Read;
+        public static readonly Reader<CSMapTask> MapTaskRes = Read;
+        public static readonly Reader<int> NameReq = Read;
+        public static readonly Reader<string> NameRes = Read;
+        public static readonly Reader<CSNewReq> NewReq = Read;
+        public static readonly Reader<CSNewRes> NewRes = Read;
+        public static readonly Reader<CSPackage> Package = Read;
+        public static readonly Reader<CSPackageInlay> PackageInlay = Read;
+        public static readonly Reader<CSPackageIntensify> PackageIntensify = Read;
+        public static readonly Reader<Property> Property = Read;
+        public static readonly Reader<RefinerData> Refiner = Read;
+        public static readonly Reader<CSRefinerReq> RefinerReq = Read;
+        public static readonly Reader<CSBooty> RefinerRes = Read;
+        public static readonly Reader<SchoolTask> SchoolTask = Read;
+        public static readonly Reader<int> SchoolTaskAccept = Read;
+        public static readonly Reader<CSBooty> SchoolTaskBooty = Read;
+        public static readonly Reader<CSSellReq> SellReq = Read;
+        public static readonly Reader<CSSellRes> SellRes = Read;
+        public static readonly Reader<int> SeqUpdate = Read;
+        public static readonly Reader<string> SetOption = Read;
+        public static readonly Reader<CSSetSkill> SetSkill = Read;
+        public static readonly Reader<ShopInfo> Shop = Read;
+        public static readonly Reader<SkillInfo> Skill = Read;
+        public static readonly Reader<CSSkillLevelUp> SkillLevelUpReq = Read;
+        public static readonly Reader<bool> SkillLevelUpRes = Read;
+        public static readonly Reader<CSSmeltReq> SmeltReq = Read;
+        public static readonly Reader<CSSmeltRes> SmeltRes = Read;
+        public static readonly Reader<CSTimeUpdate> TimeUpdate = Read;
+        public static readonly Reader<int> TrainSave = Read;
+        public static readonly Reader<CSTrainUse> TrainUse = Read;
+        public static readonly Reader<int> UnfixReq = Read;
+        public static readonly Reader<CSUse> Use = Read;
+        public static readonly Reader<CSWearInlay> WearInlay = Read;
+        public static readonly Reader<CSWearIntensify> WearIntensify = Read;
+        public static readonly Reader<CSWearReq> WearReq = Read;
+        public static readonly Reader<CSWearRes> WearRes = Read;
+
+        private static bool Read(Format format, ref int value) {
+            return format.ReadValue(ref value);
+        }
+
+        private static bool Read(Format format, ref bool value) {
+            return format.ReadValue(ref value);
+        }
+
+        private static bool Read(Format format, ref string value) {
+            return format.ReadValue(ref value);
+        }
+
+        private static bool Read(Format format, ref Long value) {
+            return format.ReadValue(ref value);
+        }
+
+        private static bool Read<V>(Format format, ref V value) where V: SDDL.Protocol.Value, new() {
+            return format.ReadValue(ref value);
+        }
+    }
+
+    /// <summary>An int, bool or Long payload has no bound; any other must not be null.</summary>
+    public static class VerifyWrap {
+        public static readonly Func<CSActivity, bool> Acivity = NotNull;
+        public static readonly Func<CSActionBattle, bool> ActionBattle = NotNull;
+        public static readonly Func<AlchemyData, bool> Alchemy = NotNull;
+        public static readonly Func<int, bool> AlchemyFastReq = Any;
+        public static readonly Func<CSBooty, bool> AlchemyGetRes = NotNull;
+        public static readonly Func<CSAlchemyReq, bool> AlchemyReq = NotNull;
+        public static readonly Func<CSAttrs, bool> Attrs = NotNull;
+        public static readonly Func<int, bool> BanquetReq = Any;
+        public static readonly Func<CSBooty, bool> BanquetRes = NotNull;
+        public static readonly Func<CSBuy, bool> Buy = NotNull;
+        public static readonly Func<string, bool> CDKeyReq = NotNull;
+        public static readonly Func<CSCDKeyRes, bool> CDKeyRes = NotNull;
+        public static readonly Func<CSChargeReq, bool> ChargeReq = NotNull;
+        public static readonly Func<CSChargeRes, bool> ChargeRes = NotNull;
+        public static readonly Func<CSChargeVerify, bool> ChargeVerify = NotNull;
+        public static readonly Func<CSChatReq, bool> ChatReq = NotNull;
+        public static readonly Func<CSChatRes, bool> ChatRes = NotNull;
+        public static readonly Func<CombatEndless, bool> CombatEndless = NotNull;
+        public static readonly Func<CombatExp, bool> CombatExp = NotNull;
+        public static readonly Func<int, bool> CombatExpReq = Any;
+        public static readonly Func<CSCombatExpRes, bool> CombatExpRes = NotNull;
+        public static readonly Func<Long, bool> DeleteReq = Any;
+        public static readonly Func<CSDeleteRes, bool> DeleteRes = NotNull;
+        public static readonly Func<Long, bool> EnterReq = Any;
+        public static readonly Func<CSEnterRes, bool> EnterRes = NotNull;
+        public static readonly Func<string, bool> Error = NotNull;
+        public static readonly Func<Genius, bool> Genius = NotNull;
+        public static readonly Func<CSTime, bool> HeartBeat = NotNull;
+        public static readonly Func<bool, bool> IntensifyResult = Any;
+        public static readonly Func<CSLearn, bool> Learn = NotNull;
+        public static readonly Func<CSLevelUpBattle, bool> LevelUpBattle = NotNull;
+        public static readonly Func<bool, bool> LevelUpBattleEnd = Any;
+        public static readonly Func<CSLevelUpReq, bool> LevelUpReq = NotNull;
+        public static readonly Func<bool, bool> LevelUpRes = Any;
+        public static readonly Func<CSLoginReq, bool> LoginReq = NotNull;
+        public static readonly Func<CSLoginRes, bool> LoginRes = NotNull;
+        public static readonly Func<CSBooty, bool> MapBooty = NotNull;
+        public static readonly Func<int, bool> MapExp = Any;
+        public static readonly Func<CSOffline, bool> MapOffline = NotNull;
+        public static readonly Func<int, bool> MapReq = Any;
+        public static readonly Func<CSMap, bool> MapRes = NotNull;
+        public static readonly Func<CSTask, bool> MapTask = NotNull;
+        public static readonly Func<CSTaskBattle, bool> MapTaskBattle = NotNull;
+        public static readonly Func<bool, bool> MapTaskBattleEnd = Any;
+        public static readonly Func<CSTaskReq, bool> MapTaskCondition = NotNull;
+        public static readonly Func<CSTaskReq, bool> MapTaskReq = NotNull;
+        public static readonly Func<CSMapTask, bool> MapTaskRes = NotNull;
+        public static readonly Func<int, bool> NameReq = Any;
+        public static readonly Func<string, bool> NameRes = NotNull;
+        public static readonly Func<CSNewReq, bool> NewReq = NotNull;
+        public static readonly Func<CSNewRes, bool> NewRes = NotNull;
+        public static readonly Func<CSPackage, bool> Package = NotNull;
+        public static readonly Func<CSPackageInlay, bool> PackageInlay = NotNull;
+        public static readonly Func<CSPackageIntensify, bool> PackageIntensify = NotNull;
+        public static readonly Func<Property, bool> Property = NotNull;
+        public static readonly Func<RefinerData, bool> Refiner = NotNull;
+        public static readonly Func<CSRefinerReq, bool> RefinerReq = NotNull;
+        public static readonly Func<CSBooty, bool> RefinerRes = NotNull;
+        public static readonly Func<SchoolTask, bool> SchoolTask = NotNull;
+        public static readonly Func<int, bool> SchoolTaskAccept = Any;
+        public static readonly Func<CSBooty, bool> SchoolTaskBooty = NotNull;
+        public static readonly Func<CSSellReq, bool> SellReq = NotNull;
+        public static readonly Func<CSSellRes, bool> SellRes = NotNull;
+        public static readonly Func<int, bool> SeqUpdate = Any;
+        public static readonly Func<string, bool> SetOption = NotNull;
+        public static readonly Func<CSSetSkill, bool> SetSkill = NotNull;
+        public static readonly Func<ShopInfo, bool> Shop = NotNull;
+        public static readonly Func<SkillInfo, bool> Skill = NotNull;
+        public static readonly Func<CSSkillLevelUp, bool> SkillLevelUpReq = NotNull;
+        public static readonly Func<bool, bool> SkillLevelUpRes = Any;
+        public static readonly Func<CSSmeltReq, bool> SmeltReq = NotNull;
+        public static readonly Func<CSSmeltRes, bool> SmeltRes = NotNull;
+        public static readonly Func<CSTimeUpdate, bool> TimeUpdate = NotNull;
+        public static readonly Func<int, bool> TrainSave = Any;
+        public static readonly Func<CSTrainUse, bool> TrainUse = NotNull;
+        public static readonly Func<int, bool> UnfixReq = Any;
+        public static readonly Func<CSUse, bool> Use = NotNull;
+        public static readonly Func<CSWearInlay, bool> WearInlay = NotNull;
+        public static readonly Func<CSWearIntensify, bool> WearIntensify = NotNull;
+        public static readonly Func<CSWearReq, bool> WearReq = NotNull;
+        public static readonly Func<CSWearRes, bool> WearRes = NotNull;
+
+        private static bool Any<V>(V value) {
+            return true;
+        }
+
+        private static bool NotNull<V>(V value) where V: class {
+            return value != null;
+        }
+    }
+
+    public static class OutputWrap {
+        public static readonly Action<Format, int, CSActivity> Acivity = Write;
+        public static readonly Action<Format, int, CSActionBattle> ActionBattle = Write;
+        public static readonly Action<Format, int, AlchemyData> Alchemy = Write;
+        public static readonly Action<Format, int, int> AlchemyFastReq = Write;
+        public static readonly Action<Format, int, CSBooty> AlchemyGetRes = Write;
+        public static readonly Action<Format, int, CSAlchemyReq> AlchemyReq = Write;
+        public static readonly Action<Format, int, CSAttrs> Attrs = Write;
+        public static readonly Action<Format, int, int> BanquetReq = Write;
+        public static readonly Action<Format, int, CSBooty> BanquetRes = Write;
+        public static readonly Action<Format, int, CSBuy> Buy = Write;
+        public static readonly Action<Format, int, string> CDKeyReq = Write;
+        public static readonly Action<Format, int, CSCDKeyRes> CDKeyRes = Write;
+        public static readonly Action<Format, int, CSChargeReq> ChargeReq = Write;
+        public static readonly Action<Format, int, CSChargeRes> ChargeRes = Write;
+        public static readonly Action<Format, int, CSChargeVerify> ChargeVerify = Write;
+        public static readonly Action<Format, int, CSChatReq> ChatReq = Write;
+        public static readonly Action<Format, int, CSChatRes> ChatRes = Write;
+        public static readonly Action<Format, int, CombatEndless> CombatEndless = Write;
+        public static readonly Action<Format, int, CombatExp> CombatExp = Write;
+        public static readonly Action<Format, int, int> CombatExpReq = Write;
+        public static readonly Action<Format, int, CSCombatExpRes> CombatExpRes = Write;
+        public static readonly Action<Format, int, Long> DeleteReq = Write;
+        public static readonly Action<Format, int, CSDeleteRes> DeleteRes = Write;
+        public static readonly Action<Format, int, Long> EnterReq = Write;
+        public static readonly Action<Format, int, CSEnterRes> EnterRes = Write;
+        public static readonly Action<Format, int, string> Error = Write;
+        public static readonly Action<Format, int, Genius> Genius = Write;
+        public static readonly Action<Format, int, CSTime> HeartBeat = Write;
+        public static readonly Action<Format, int, bool> IntensifyResult = Write;
+        public static readonly Action<Format, int, CSLearn> Learn = Write;
+        public static readonly Action<Format, int, CSLevelUpBattle> LevelUpBattle = Write;
+        public static readonly Action<Format, int, bool> LevelUpBattleEnd = Write;
+        public static readonly Action<Format, int, CSLevelUpReq> LevelUpReq = Write;
+        public static readonly Action<Format, int, bool> LevelUpRes = Write;
+        public static readonly Action<Format, int, CSLoginReq> LoginReq = Write;
+        public static readonly Action<Format, int, CSLoginRes> LoginRes = Write;
+        public static readonly Action<Format, int, CSBooty> MapBooty = Write;
+        public static readonly Action<Format, int, int> MapExp = Write;
+        public static readonly Action<Format, int, CSOffline> MapOffline = Write;
+        public static readonly Action<Format, int, int> MapReq = Write;
+        public static readonly Action<Format, int, CSMap> MapRes = Write;
+        public static readonly Action<Format, int, CSTask> MapTask = Write;
+        public static readonly Action<Format, int, CSTaskBattle> MapTaskBattle = Write;
+        public static readonly Action<Format, int, bool> MapTaskBattleEnd = Write;
+        public static readonly Action<Format, int, CSTaskReq> MapTaskCondition = Write;
+        public static readonly Action<Format, int, CSTaskReq> MapTaskReq = Write;
+        public static readonly Action<Format, int, CSMapTask> MapTaskRes = Write;
+        public static readonly Action<Format, int, int> NameReq = Write;
+        public static readonly Action<Format, int, string> NameRes = Write;
+        public static readonly Action<Format, int, CSNewReq> NewReq = Write;
+        public static readonly Action<Format, int, CSNewRes> NewRes = Write;
+        public static readonly Action<Format, int, CSPackage> Package = Write;
+        public static readonly Action<Format, int, CSPackageInlay> PackageInlay = Write;
+        public static readonly Action<Format, int, CSPackageIntensify> PackageIntensify = Write;
+        public static readonly Action<Format, int, Property> Property = Write;
+        public static readonly Action<Format, int, RefinerData> Refiner = Write;
+        public static readonly Action<Format, int, CSRefinerReq> RefinerReq = Write;
+        public static readonly Action<Format, int, CSBooty> RefinerRes = Write;
+        public static readonly Action<Format, int, SchoolTask> SchoolTask = Write;
+        public static readonly Action<Format, int, int> SchoolTaskAccept = Write;
+        public static readonly Action<Format, int, CSBooty> SchoolTaskBooty = Write;
+        public static readonly Action<Format, int, CSSellReq> SellReq = Write;
+        public static readonly Action<Format, int, CSSellRes> SellRes = Write;
+        public static readonly Action<Format, int, int> SeqUpdate = Write;
+        public static readonly Action<Format, int, string> SetOption = Write;
+        public static readonly Action<Format, int, CSSetSkill> SetSkill = Write;
+        public static readonly Action<Format, int, ShopInfo> Shop = Write;
+        public static readonly Action<Format, int, SkillInfo> Skill = Write;
+        public static readonly Action<Format, int, CSSkillLevelUp> SkillLevelUpReq = Write;
+        public static readonly Action<Format, int, bool> SkillLevelUpRes = Write;
+        public static readonly Action<Format, int, CSSmeltReq> SmeltReq = Write;
+        public static readonly Action<Format, int, CSSmeltRes> SmeltRes = Write;
+        public static readonly Action<Format, int, CSTimeUpdate> TimeUpdate = Write;
+        public static readonly Action<Format, int, int> TrainSave = Write;
+        public static readonly Action<Format, int, CSTrainUse> TrainUse = Write;
+        public static readonly Action<Format, int, int> UnfixReq = Write;
+        public static readonly Action<Format, int, CSUse> Use = Write;
+        public static readonly Action<Format, int, CSWearInlay> WearInlay = Write;
+        public static readonly Action<Format, int, CSWearIntensify> WearIntensify = Write;
+        public static readonly Action<Format, int, CSWearReq> WearReq = Write;
+        public static readonly Action<Format, int, CSWearRes> WearRes = Write;
+
+        private static void Write(Format format, int id, int value) {
+            format.WriteValue(id, value);
+        }
+
+        private static void Write(Format format, int id, bool value) {
+            format.WriteValue(id, value);
+        }
+
+        private static void Write(Format format, int id, string value) {
+            format.WriteValue(id, value);
+        }
+
+        private static void Write(Format format, int id, Long value) {
+            format.WriteValue(id, value);
+        }
+
+        private static void Write<V>(Format format, int id, V value) where V: SDDL.Protocol.Value {
+            format.WriteValue(id, value);
+        }
+    }
+}

@@ -112,3 +112,550 @@ public class Grids: SDDL.Protocol.Value
      private Dictionary<int, int> __Books__ = new Dictionary<int, int>();
      private Dictionary<int, Arm> __Arms__ = new Dictionary<int, Arm>();
 }
+/* Records the server sends and the records inside them; no field of theirs is named yet, so each skips every key. */
+public class AlchemyData: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class Arm: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSActionBattle: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSActivity: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSAttrs: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSBooty: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSBuy: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSCDKeyRes: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSChargeRes: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSChargeVerify: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSChatRes: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSCombatExpRes: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSDeleteRes: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSEnterRes: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSLearn: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSLevelUpBattle: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSLoginRes: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSMap: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSMapTask: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSNewRes: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSOffline: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSPackage: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSPackageInlay: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSPackageIntensify: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSSellRes: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSSetSkill: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSSkillLevelUp: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSTask: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSTaskBattle: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSTime: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSTimeUpdate: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSTrainUse: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSUse: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSWearInlay: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSWearIntensify: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CSWearRes: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CombatEndless: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class CombatExp: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class Genius: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class SchoolTask: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class ShopInfo: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
+public class SkillInfo: SDDL.Protocol.Value
+{
+     public bool Read(SDDL.Protocol.Format format, int key)
+     {
+         return format.Skip();
+     }
+     public void Write(SDDL.Protocol.Format format)
+     {
+     }
+     public void Reset()
+     {
+     }
+}
